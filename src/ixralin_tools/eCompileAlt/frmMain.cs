@@ -25,7 +25,7 @@ namespace eCompile
 
         private void frmMain_Load(object sender, EventArgs e)
         {
-            this.eCompilePath = Application.StartupPath + "\\" + "scripts" + "\\" + "ecompile.exe";
+            this.eCompilePath = Path.Combine(Application.StartupPath, "scripts", "ecompile.exe");
             srcFilesCount = Directory.GetFiles(Application.StartupPath, "*.src", SearchOption.AllDirectories).Length;
             progressBar.Maximum = srcFilesCount;
         }
