@@ -23,7 +23,7 @@ namespace eCompile.Tests
             Run("Compile - Script, then Compile - Last Script, compile that one script", CompileScriptThenLastScript);
             Run("Compile - Folder, then Compile - Last Folder, compile that folder's scripts", CompileFolderThenLastFolder);
             Run("Last Script and Last Folder before any pick say so", LastBeforeAnyPick);
-            Run("A script with an unterminated string shows its error line as a link", BadScript);
+            Run("A script with an unterminated string shows its error line as a link, and ecompile's standard error", BadScript);
 
             Console.WriteLine(passed + " passed, " + failed + " failed");
             return failed == 0 ? 0 : 1;
@@ -105,7 +105,7 @@ namespace eCompile.Tests
 
             using (frmMain form = Open())
             {
-                Click(form, "btnCompileAll", "File: file://" + bad + ", Line 2");
+                Click(form, "btnCompileAll", "File: file://" + bad + ", Line 2", "1 of 2 scripts failed to compile.");
             }
         }
 

@@ -102,9 +102,11 @@ namespace eCompile
             proc.EnableRaisingEvents = true;
 
             proc.OutputDataReceived += new DataReceivedEventHandler(proc_OutputDataReceived);
+            proc.ErrorDataReceived += new DataReceivedEventHandler(proc_ErrorDataReceived);
 
             proc.Start();
             proc.BeginOutputReadLine();
+            proc.BeginErrorReadLine();
             
             timerWait.Start();
 
