@@ -1,5 +1,5 @@
 // A stand-in for POL's ecompile.exe, the eScript compiler, which can't be had here.
-// It does only what eCompileAlt calls: it takes -A, -b and -f and paths (a folder means every *.src
+// It does only what eCompileAlt calls: it takes the options -A, -b and -f and paths (a folder means every *.src
 // under it, a file means that file; -A alone means every *.src under the POL root, the parent of this
 // program's folder), prints "Compiling: <path>" for each file, reports the first line of a file with
 // an unterminated string, and ends with a count of the failed scripts on standard error.
@@ -21,12 +21,6 @@ namespace ecompile
             {
                 if (arg.StartsWith("-"))
                 {
-                    if (arg != "-A" && arg != "-b" && arg != "-f")
-                    {
-                        Console.Error.WriteLine("Unknown option: " + arg);
-                        return 1;
-                    }
-
                     all |= arg == "-A";
                 }
                 else if (Directory.Exists(arg))
