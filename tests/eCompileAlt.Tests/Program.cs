@@ -18,6 +18,9 @@ namespace eCompile.Tests
         [STAThread]
         static int Main()
         {
+            // As under a debugger on Windows: a control touched from another thread than its own throws.
+            Control.CheckForIllegalCrossThreadCalls = true;
+
             Run("Load sets the progress bar to the number of .src files", LoadCountsSrcFiles);
             Run("Compile - All compiles every script under the POL root", CompileAll);
             Run("Compile - Script, then Compile - Last Script, compile that one script", CompileScriptThenLastScript);

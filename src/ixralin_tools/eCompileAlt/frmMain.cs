@@ -128,7 +128,7 @@ namespace eCompile
                     AppendText(txtConsole, replaceString.ToString());
 
                     // Update the progress bar to show where we are at.
-                    progressBar.Increment(1);
+                    this.Invoke(new MethodInvoker(delegate { progressBar.Increment(1); }));
 
                     return;
                 }
